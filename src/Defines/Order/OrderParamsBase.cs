@@ -14,6 +14,7 @@ namespace Evvovik.Acquisition.Common.Order
     [XmlInclude(typeof(DeviceConfigOrderParams))]
     [XmlInclude(typeof(ReportOrderParams))]
     [XmlInclude(typeof(ExposureParamsBase))]
+    [XmlInclude(typeof(GetQualityCheckOrderParams))]
     [Serializable]
     public class OrderParamsBase
     {

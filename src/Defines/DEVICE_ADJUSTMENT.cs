@@ -1,0 +1,8 @@
+namespace Evvovik.Acquisition.Common.Defines
+{
+    public enum DEVICE_ADJUSTMENT
+    {
+        NONE = 0,
+        GEOMETRY
+    }
+}

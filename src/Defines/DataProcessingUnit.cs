@@ -1,0 +1,7 @@
+namespace Evvovik.Acquisition.Common.Defines
+{
+    public enum DataProcessingUnit
+    {
+        None = 0
+    }
+}

@@ -1,0 +1,13 @@
+namespace Evvovik.Acquisition.Common.Defines.Order.OrderInfos
+{
+    #region usings
+
+    using System;
+
+    #endregion
+
+    [Serializable]
+    public class Patient
+    {
+    }
+}
