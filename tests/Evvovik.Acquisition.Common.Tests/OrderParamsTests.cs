@@ -2,6 +2,7 @@ namespace Evvovik.Acquisition.Common.Tests
 {
     #region usings
 
+    using System;
     using System.Linq;
     using System.Xml.Linq;
 
@@ -28,6 +29,11 @@ namespace Evvovik.Acquisition.Common.Tests
             var log = XElement.Parse(qualityCheck.GetXmlLogString());
             Assert.Equal("42", log.Element("ExternalOrderId").Value);
             Assert.Empty(log.Element("QualityCheckInfo").Elements());
+            Func<int> qualityCheckSerializers = () => AppDomain.CurrentDomain.GetAssemblies()
+                .Count(a => a.IsDynamic && a.GetTypes().Any(t => t.Name == "QualityCheckOrderParamsSerializer"));
+            int serializersBefore = qualityCheckSerializers();
+            qualityCheck.GetXmlLogString();
+            Assert.Equal(serializersBefore, qualityCheckSerializers());
 
             var swUpdate = new SWUpdateOrderParams { SwUpdateInfo = new SwUpdateInfo { SuiFileData = new byte[] { 5 } } };
             log = XElement.Parse(swUpdate.GetXmlLogString());

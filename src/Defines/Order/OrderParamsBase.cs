@@ -3,6 +3,7 @@ namespace Evvovik.Acquisition.Common.Order
     #region usings
 
     using System;
+    using System.Collections.Concurrent;
     using System.IO;
     using System.Xml.Serialization;
 
@@ -18,6 +19,12 @@ namespace Evvovik.Acquisition.Common.Order
     [Serializable]
     public class OrderParamsBase
     {
+        #region Static Fields
+
+        private static readonly ConcurrentDictionary<Type, XmlSerializer> XmlLogSerializers = new ConcurrentDictionary<Type, XmlSerializer>();
+
+        #endregion
+
         #region constructors and destructors
 
         public OrderParamsBase()
@@ -90,7 +97,7 @@ namespace Evvovik.Acquisition.Common.Order
             {
                 using (StringWriter stringWriter = new StringWriter())
                 {
-                    XmlSerializer xs = new XmlSerializer(this.GetType(), xmlAttributeOverrides);
+                    XmlSerializer xs = XmlLogSerializers.GetOrAdd(this.GetType(), type => new XmlSerializer(type, xmlAttributeOverrides));
                     xs.Serialize(stringWriter, this);
                     xmlLogString = stringWriter.ToString();
                 }
