@@ -191,11 +191,11 @@ namespace Evvovik.Acquisition.Common.Order
             string orderResultStr = "-";
             if (this.Results != null && this.Results.Count > 0)
             {
-                StringBuilder resultsStringStringBuilder = new StringBuilder();
+                StringBuilder resultsStringBuilder = new StringBuilder();
                 var counter = 0;
                 foreach (OrderResult orderResult in this.Results)
                 {
-                    resultsStringStringBuilder.AppendLine(string.Format(
+                    resultsStringBuilder.AppendLine(string.Format(
                         CultureInfo.InvariantCulture,
                         "- OrderResult[{0}] {1}",
                         counter,
@@ -203,7 +203,7 @@ namespace Evvovik.Acquisition.Common.Order
                     counter++;
                 }
 
-                orderResultStr = resultsStringStringBuilder.ToString();
+                orderResultStr = resultsStringBuilder.ToString();
             }
             else
             {
