@@ -52,7 +52,7 @@ namespace Evvovik.Acquisition.Common.Order
 
         public override string ToString()
         {
-            string logStr = string.Format(
+            return string.Format(
                 "AnatomicRegions:       {0}\r\n" +
                 "Reason:                {1}\r\n" +
                 "IsPatientPregnant:     {2}\r\n" +
@@ -63,8 +63,6 @@ namespace Evvovik.Acquisition.Common.Order
                 IsPatientPregnant,
                 WeekOfPregnancy,
                 base.ToString());
-
-            return logStr;
         }
 
         #endregion

@@ -22,8 +22,7 @@ namespace Evvovik.Acquisition.Common.Order
 
         public override string ToString()
         {
-            string logStr = string.Format("NetworkInfo:\r\n\"{0}\"\r\n{1}\r\n", NetworkInfo, base.ToString());
-            return logStr;
+            return string.Format("NetworkInfo:\r\n\"{0}\"\r\n{1}\r\n", NetworkInfo, base.ToString());
         }
         #endregion
     }

@@ -40,14 +40,13 @@ namespace Evvovik.Acquisition.Common.Order
 
         public override string ToString()
         {
-            string logStr = string.Format(
+            return string.Format(
                 "{0}\r\n" +
                 "AcquisitionInfo:       {1}\r\n" +
                 "DataProcessingUnit:    {2}\r\n",
                 base.ToString(), 
                 AcquisitionInfo,
                 DataProcessingUnit);
-            return logStr;
         }
 
         public void AddDeviceCapsTechnology(DEVICE_TECHNOLOGY_DESCRIPTION technology)
@@ -103,9 +102,7 @@ namespace Evvovik.Acquisition.Common.Order
                 AcquisitionInfo.DevicePreselections = new DeviceProgram();
             }
 
-            DeviceProgram deviceProgram = AcquisitionInfo.DevicePreselections;
-
-            return deviceProgram;
+            return AcquisitionInfo.DevicePreselections;
         }
         #endregion
     }

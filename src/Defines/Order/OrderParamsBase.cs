@@ -64,7 +64,7 @@ namespace Evvovik.Acquisition.Common.Order
 
         public override string ToString()
         {
-            string logStr = string.Format(
+            return string.Format(
                 "OrderParamsBase:\r\n" +
                 "ExternalOrderId:       {0}\r\n" +
                 "Mode:                  {1}\r\n" +
@@ -78,14 +78,11 @@ namespace Evvovik.Acquisition.Common.Order
                 CreationTimeStamp,
                 RequiredSpaceMB,
                 DataContainerInfo);
-            return logStr;
         }
 
         public virtual XmlAttributeOverrides GetXmlAttributeOverrides()
         {
-            XmlAttributeOverrides xmlAttributeOverrides = new XmlAttributeOverrides();
-
-            return xmlAttributeOverrides;
+            return new XmlAttributeOverrides();
         }
 
         public virtual string GetXmlLogString()
@@ -125,12 +122,11 @@ namespace Evvovik.Acquisition.Common.Order
 
         public override string ToString()
         {
-            string logStr = string.Format(
+            return string.Format(
                 "{0}\r\n" +
                 "Device:       {1}\r\n",
                 base.ToString(),
                 Device);
-            return logStr;
         }
     }
 }

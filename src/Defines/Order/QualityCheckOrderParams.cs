@@ -37,12 +37,11 @@ namespace Evvovik.Acquisition.Common.Order
 
         public override string ToString()
         {
-            string logStr = string.Format(
+            return string.Format(
                 "{0}\r\n" +
                 "QualityCheckInfo:       \"{1}\"\r\n",
                 base.ToString(), 
                 this.QualityCheckInfo);
-            return logStr;
         }
 
         public override XmlAttributeOverrides GetXmlAttributeOverrides()

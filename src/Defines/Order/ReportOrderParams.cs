@@ -34,8 +34,7 @@ namespace Evvovik.Acquisition.Common.Order
 
         public override string ToString()
         {
-            string logStr = string.Format("{0}\r\nReportInfo:       \"{1}\"\r\n", base.ToString(), this.ReportInfo);
-            return logStr;
+            return string.Format("{0}\r\nReportInfo:       \"{1}\"\r\n", base.ToString(), this.ReportInfo);
         }
         #endregion
     }

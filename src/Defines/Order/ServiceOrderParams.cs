@@ -33,8 +33,7 @@ namespace Evvovik.Acquisition.Common.Order
 
         public override string ToString()
         {
-            string logStr = string.Format("{0}\r\nServiceInfo:       \"{1}\"\r\n", base.ToString(), this.ServiceInfo);
-            return logStr;
+            return string.Format("{0}\r\nServiceInfo:       \"{1}\"\r\n", base.ToString(), this.ServiceInfo);
         }
 
         public void AddAdjustParam(AdjustmentDefines.ADJUSTMENT_PARAMS key, double value)
@@ -77,8 +76,7 @@ namespace Evvovik.Acquisition.Common.Order
                 this.ServiceInfo.AdjustData = new EOAdjustData();
             }
 
-            EOAdjustData adjustData = this.ServiceInfo.AdjustData;
-            return adjustData;
+            return this.ServiceInfo.AdjustData;
         }
         #endregion
     }
