@@ -88,13 +88,12 @@ namespace Evvovik.Acquisition.Common.Order
         public virtual string GetXmlLogString()
         {
             string xmlLogString;
-            XmlAttributeOverrides xmlAttributeOverrides = this.GetXmlAttributeOverrides();
 
             try
             {
                 using (StringWriter stringWriter = new StringWriter())
                 {
-                    XmlSerializer xs = XmlLogSerializers.GetOrAdd(this.GetType(), type => new XmlSerializer(type, xmlAttributeOverrides));
+                    XmlSerializer xs = XmlLogSerializers.GetOrAdd(this.GetType(), type => new XmlSerializer(type, this.GetXmlAttributeOverrides()));
                     xs.Serialize(stringWriter, this);
                     xmlLogString = stringWriter.ToString();
                 }
